@@ -1,0 +1,32 @@
+using Newtonsoft.Json;
+using System;
+using System.Collections.ObjectModel;
+using System.Linq;
+using System.Text;
+using Sydadex.Base.Classi;
+
+namespace Sydadex.Base.Objects.Filters
+{
+    /// <summary>
+    /// Holds optional criteria for listing items. ToString returns an empty string when no IDs are
+    /// given.
+    /// </summary>
+    public class DocsTouchArticoliListFilter : Sydadex.Base.Interfaces.IListFilter
+    {
+        #region Dichiarazioni
+        public Collection<Int32> IDs { get; set; }
+        #endregion Dichiarazioni
+        
+        #region Istanze
+        public override String ToString()
+        {
+            StringBuilder sb = new StringBuilder();
+            // A single ID renders as "= n", and several render as "IN (...)".
+            if (this.IDs != null && this.IDs.Count > 0)
+                sb.Append((sb.Length == 0 ? String.Empty : " AND ") + (this.IDs.Count == 1 ? String.Format("{0} = {1}", tabellaDocsTouchArticoli.IDArt, this.IDs[0]) : tabellaDocsTouchArticoli.IDArt + " IN (" + String.Join(",", this.IDs) + ")"));
+            
+            return sb.ToString();
+        }
+        #endregion Istanze
+    }
+}

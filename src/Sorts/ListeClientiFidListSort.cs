@@ -1,0 +1,29 @@
+using Sydadex.Base.Interfaces;
+using System.Text;
+
+namespace Sydadex.Base.Objects.Sorts {
+
+    /// <summary>
+    /// Sort options for customer lists, built from its own properties.
+    /// </summary>
+    public class ListeClientiFidListSort : IListSort {
+
+        public SortDirection Codice { get; set; }
+
+        public SortDirection Descrizione { get; set; }
+
+        /// <summary>
+        /// Codice always precedes Descrizione when both are set. With neither set, the clause is
+        /// "Codice" with no direction.
+        /// </summary>
+        public override string ToString() {
+            StringBuilder sb = new StringBuilder();
+            if (Codice != SortDirection.Default) sb.Append((sb.Length == 0 ? string.Empty : ", ") + "Codice " + (Codice == SortDirection.Ascending ? "ASC" : "DESC"));
+            if (Descrizione != SortDirection.Default) sb.Append((sb.Length == 0 ? string.Empty : ", ") + "Descrizione " + (Descrizione == SortDirection.Ascending ? "ASC" : "DESC"));
+            if (sb.Length == 0) sb.Append(@"Codice");
+            return sb.ToString();
+        }
+
+    }
+
+}

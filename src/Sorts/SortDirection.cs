@@ -1,0 +1,12 @@
+namespace Sydadex.Base.Objects.Sorts
+{
+    public enum SortDirection
+    {
+        /// <summary>
+        /// None is zero, so it is the default value of a new SortDirection.
+        /// </summary>
+        None = 0,
+        Ascending = 1,
+        Descending = 2,
+    }
+}
