@@ -1,5 +1,5 @@
 using Sydadex.Shared;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using Sydadex.Base.Objects.Anags;
 using Sydadex.Base.Objects.Articoli;
 using Sydadex.Base.Objects.Docs;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using Sydadex.Base.Objects.Anags;
 using Sydadex.Base.Objects.Articoli;
 using Sydadex.Base.Objects.Docs;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Sydadex.Base.Objects.Docs;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 
 /// <summary>
 /// Helpers for goods-transfer rows, including conversion from sales-document rows.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using Sydadex.Shared;
 
 public static partial class extDocVend
@@ -148,15 +148,15 @@ public static partial class extDocVend
         List<Sydadex.Base.Objects.Docs.DocTotale> result = new List<Sydadex.Base.Objects.Docs.DocTotale>();
         // Each percentage amount is rounded to 2 decimals before the fixed value is added. For
         // example, goods 123.45 with a 10% discount and a fixed 2.00 give 12.35 + 2.00 = 14.35.
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.NumPezzi, Descrizione = "Num. Pezzi", Valore = NumPezzi });
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.MerceLorda, Descrizione = "Merce", Valore = TotMerce });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.NumPezzi, Descrizione = "Num. Pezzi", Valore = NumPezzi });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.MerceLorda, Descrizione = "Merce", Valore = TotMerce });
         // Surcharges minus discounts are shown as a single net row. Imposta is Totale minus
         // Imponibile, so any rounding left over ends up in the tax.
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.AddSconti, Descrizione = @"Costi\Sconti", Valore = TotCostoAggiunta - TotSconto });
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.SpeseTrasporto, Descrizione = @"Spese Trasp.", Valore = TotTrasporto });
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.Totale, Descrizione = @"Totale", Valore = Totale });
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.Imponibile, Descrizione = @"Imponibile", Valore = Imponibile });
-        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Enumerati.Doc_TipoTotale.Imposta, Descrizione = @"Imposta", Valore = Totale - Imponibile });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.AddSconti, Descrizione = @"Costi\Sconti", Valore = TotCostoAggiunta - TotSconto });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.SpeseTrasporto, Descrizione = @"Spese Trasp.", Valore = TotTrasporto });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.Totale, Descrizione = @"Totale", Valore = Totale });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.Imponibile, Descrizione = @"Imponibile", Valore = Imponibile });
+        result.Add(new Sydadex.Base.Objects.Docs.DocTotale() { Tipo = Sydadex.Base.Objects.Enumerati.Doc_TipoTotale.Imposta, Descrizione = @"Imposta", Valore = Totale - Imponibile });
 
 
         //esegue ventilazione dei costi e degli sconti

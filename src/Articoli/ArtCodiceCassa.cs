@@ -1,4 +1,4 @@
-using Sydadex.Base.Objects.Articoli.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using System;
 
 namespace Sydadex.Base.Objects.Articoli

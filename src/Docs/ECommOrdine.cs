@@ -1,4 +1,4 @@
-using Sydadex.Base.Objects.Docs.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using System;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using Sydadex.Base.Interfaces;
-using Sydadex.Base.Common;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 
 namespace Sydadex.Base.Objects.EDrawers
 {

@@ -1,5 +1,6 @@
 using System.Text;
 using System.Collections.ObjectModel;
+using ClienteFattSchemiPag = Sydadex.Base.Objects.Contabilita.ClienteFattSchemaPag;
 
 namespace Sydadex.Base.Objects.Filters
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Sydadex.Base.Interfaces;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 
 namespace Sydadex.Base.Objects.Filters
 {

@@ -3,6 +3,8 @@ using System.Text;
 using System.Linq;
 using System.Collections.Generic;
 using Sydadex.Shared;
+using DocTrasfMerciTestate = Sydadex.Base.Objects.Docs.DocTrasfMerciTestata;
+using Fornitore_Articoli = Sydadex.Base.Objects.Articoli.ArticoloForn;
 
 namespace Sydadex.Base.Objects.Filters
 {

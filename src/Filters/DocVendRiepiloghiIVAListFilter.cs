@@ -1,7 +1,6 @@
 using System.Text;
 using Sydadex.Base.Interfaces;
 using Sydadex.Shared;
-using Enumerati;
 
 namespace Sydadex.Base.Objects.Filters
 {

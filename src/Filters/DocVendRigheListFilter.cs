@@ -2,7 +2,7 @@ using System;
 using System.Text;
 using Sydadex.Base.Interfaces;
 using Sydadex.Shared;
-using Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 
 namespace Sydadex.Base.Objects.Filters
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using Sydadex.Base.Interfaces;
 using Sydadex.Shared;
-using Enumerati;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
 using Sydadex.Base.Classi;
-using Enumerati = SharedData.Classi.Enumerati;
 
 namespace Sydadex.Base.Objects.Filters
 {

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Text;
 using Sydadex.Base.Classi;
-using Enumerati = SharedData.Classi.Enumerati;
 
 namespace Sydadex.Base.Objects.Filters
 {

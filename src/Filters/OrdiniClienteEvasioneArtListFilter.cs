@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using Sydadex.Base.Interfaces;
 using Sydadex.Shared;
-using Enumerati;
 
 namespace Sydadex.Base.Objects.Filters
 {

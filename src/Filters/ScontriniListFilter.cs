@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 using Sydadex.Shared;
+using Scontrini = Sydadex.Base.Objects.Docs.Scontrino;
 
 namespace Sydadex.Base.Objects.Filters
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Sydadex.Base.Interfaces;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using Sydadex.Shared;
 
 namespace Sydadex.Base.Objects.Filters

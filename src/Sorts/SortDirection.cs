@@ -8,5 +8,10 @@ namespace Sydadex.Base.Objects.Sorts
         None = 0,
         Ascending = 1,
         Descending = 2,
+        /// <summary>
+        /// Default and Nessuno are the names the sorts use for "no sort": both equal None.
+        /// </summary>
+        Default = None,
+        Nessuno = None,
     }
 }

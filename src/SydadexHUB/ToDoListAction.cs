@@ -1,7 +1,6 @@
 using System;
 using Sydadex.Base.Interfaces;
-using Sydadex.Base.Common;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 
 namespace Sydadex.Base.Objects.SydadexHUB
 {

@@ -1,5 +1,4 @@
-using Sydadex.Base.Common;
-using Sydadex.Base.Enumerati;
+using Sydadex.Base.Objects.Enumerati;
 using Sydadex.Base.Interfaces;
 using System.Collections.Generic;
 

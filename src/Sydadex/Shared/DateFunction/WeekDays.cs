@@ -1,0 +1,9 @@
+namespace Sydadex.Shared.DateFunction
+{
+    /// <summary>
+    /// Days of the week of a store (PuntoVendita); no day is named by the library.
+    /// </summary>
+    public enum WeekDays
+    {
+    }
+}
