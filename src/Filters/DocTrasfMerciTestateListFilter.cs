@@ -12,9 +12,9 @@ namespace Sydadex.Base.Objects.Filters
     public class DocTrasfMerciTestateListFilter : Sydadex.Base.Interfaces.IListFilter
     {
         // SecondLevel conditions
-        private const string SecondLevelStringLikeConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {3} LIKE '{2}')";
-        private const string SecondLevelStringEqualConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {3} = '{2}')";
-        private const string SecondLevelNumericEqualConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {3} = {2})";
+        private const string SecondLevelStringLikeConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {2} LIKE '{3}')";
+        private const string SecondLevelStringEqualConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {2} = '{3}')";
+        private const string SecondLevelNumericEqualConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {2} = {3})";
 
         // ThirdLevel conditions
         private const string ThirdLevelStringLikeConditionTemplate = "{0} IN (SELECT DISTINCT {0} FROM {1} WHERE {2} IN (SELECT DISTINCT {2} FROM {3} WHERE {4} LIKE '{5}'))";

@@ -7,6 +7,10 @@ namespace Sydadex.Shared.JSon
     /// </summary>
     public static class extJSon
     {
+        // Le collezioni lette dal testo sostituiscono quelle create dal costruttore, così un
+        // oggetto che espone la stessa lista in due forme (testo e lista) non la raddoppia.
+        private static readonly JsonSerializerSettings _impostazioniLettura = new JsonSerializerSettings { ObjectCreationHandling = ObjectCreationHandling.Replace };
+
         /// <summary>
         /// Restituisce l'oggetto in formato JSon; i membri sono quelli del tipo reale dell'oggetto
         /// </summary>
@@ -20,7 +24,7 @@ namespace Sydadex.Shared.JSon
         /// </summary>
         public static T JSONDeserialize<T>(string json)
         {
-            return JsonConvert.DeserializeObject<T>(json);
+            return JsonConvert.DeserializeObject<T>(json, _impostazioniLettura);
         }
     }
 
