@@ -1,7 +1,8 @@
 namespace Sydadex.Base.Objects.Enumerati
 {
     // The codes of the business objects, stored as numbers. Only the members that the library
-    // names are listed; the "unset" member of a code is 0.
+    // names are listed. The "unset" member of a code is 0; where a filter reads 0 as unset, or
+    // picks a member out of objects that start at 0, the members start at 1.
 
     public enum AliquoteIVA_FatturaPA_Natura
     {
@@ -61,12 +62,12 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum Articolo_CodStato
     {
-        NonTrattato = 0,
+        NonTrattato = 1,
     }
 
     public enum Articolo_HoReCaTipoArt
     {
-        ArticoloVariante = 0,
+        ArticoloVariante = 1,
     }
 
     public enum Articolo_HoReCaTipoVar
@@ -105,7 +106,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum AssortimentoArt_CodStato
     {
-        InAssortimento = 0,
+        InAssortimento = 1,
     }
 
     public enum ClienteFattScadenzaPag_StatoPagamento
@@ -396,7 +397,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum MsgFidelityQueueItem_Stato
     {
-        ConFallimenti = 0,
+        ConFallimenti = 1,
     }
 
     public enum MsgFidelityTemplate_Tipo
