@@ -187,7 +187,7 @@ public static partial class extDocAcq
             // Weight-sold articles are valued on the piece count alone; other articles on the
             // measured quantity, rounded to cents, then multiplied by the absolute piece count, so
             // a negative quantity still yields a positive amount.
-            if(Item.CodTipoVendArt == Articolo_TipoVend.Peso)
+            if(Articolo.CodTipoVendArt == Articolo_TipoVend.Peso)
                 Item.ImportoRiga = Math.Round(Item.CostoNettoSconti * Item.Quantita, 2, MidpointRounding.AwayFromZero);
             else
                 Item.ImportoRiga = Math.Round(Item.CostoNettoSconti * Item.QtaMisura, 2, MidpointRounding.AwayFromZero) * Math.Abs(Item.Quantita);
