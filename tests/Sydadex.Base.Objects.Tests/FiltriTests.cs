@@ -91,6 +91,7 @@ namespace Sydadex.Base.Objects.Tests
             Assert.NotEqual("segreto", altraChiave);
             Assert.Equal(string.Empty, extEncrypt.Encode(string.Empty, "k1"));
             Assert.Equal(string.Empty, new DocsTouch.User().PasswordDecoded);
+            Assert.Equal("pw", new DocsTouch.User { Password = extEncrypt.Encode("pw", "<DECODE_KEY>") }.PasswordDecoded);
         }
     }
 }
