@@ -41,21 +41,21 @@ namespace Sydadex.Base.Objects
                 XmlWriterSettings settings = new XmlWriterSettings();
                 settings.Indent = true;
 
-                using (XmlWriter xmlWriter = XmlWriter.Create(sw, settings))
+                // An exported mapping can produce more than one schema (one per namespace), so
+                // each is written in turn, as its own document, to the same text.
+                foreach (XmlSchema schema in schemas)
                 {
-                    // An exported mapping can produce more than one schema (one per namespace), so
-                    // each is written in turn to the same writer.
-                    foreach (XmlSchema schema in schemas)
+                    using (XmlWriter xmlWriter = XmlWriter.Create(sw, settings))
                     {
                         schema.Write(xmlWriter);
+
+                        // Flush before reading the StringWriter, or buffered schema text could be
+                        // missing from the result.
+                        xmlWriter.Flush();
                     }
-
-                    // Flush before reading the StringWriter, or buffered schema text could be
-                    // missing from the result.
-                    xmlWriter.Flush();
-
-                    return sw.ToString();
                 }
+
+                return sw.ToString();
             }
         }
 

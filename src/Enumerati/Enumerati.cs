@@ -1,15 +1,18 @@
 namespace Sydadex.Base.Objects.Enumerati
 {
     // The codes of the business objects, stored as numbers. Only the members that the library
-    // names are listed. The "unset" member of a code is 0; where a filter reads 0 as unset, or
-    // picks a member out of objects that start at 0, the members start at 1.
+    // names are listed, and each code has a member at 0 (Nothing where no other is named) so a
+    // new object serializes to XML. Where a filter reads 0 as unset, or picks a member out of
+    // objects that start at 0, the named members start at 1.
 
     public enum AliquoteIVA_FatturaPA_Natura
     {
+        Nothing = 0,
     }
 
     public enum ArtCodiceBilancia_Stato
     {
+        Nothing = 0,
     }
 
     public enum ArtCodiceBilancia_Tipo
@@ -19,6 +22,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ArtCodiceCassa_Stato
     {
+        Nothing = 0,
     }
 
     public enum ArtCodiceCassa_Tipo
@@ -44,10 +48,12 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ArtPrezzoVendCluster_PrezzoVendConsigliatoCodApplicazione
     {
+        Nothing = 0,
     }
 
     public enum ArtStoricoLotti_Tipo
     {
+        Nothing = 0,
     }
 
     public enum ArtStoricoPrezzoAcq_Causale
@@ -62,16 +68,19 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum Articolo_CodStato
     {
+        Nothing = 0,
         NonTrattato = 1,
     }
 
     public enum Articolo_HoReCaTipoArt
     {
+        Nothing = 0,
         ArticoloVariante = 1,
     }
 
     public enum Articolo_HoReCaTipoVar
     {
+        Nothing = 0,
     }
 
     public enum Articolo_OpzioniVendita_TipoImpostaPrezzo
@@ -86,10 +95,12 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum Articolo_Posizionamento
     {
+        Nothing = 0,
     }
 
     public enum Articolo_Stagionalita
     {
+        Nothing = 0,
     }
 
     public enum Articolo_TipoVend
@@ -106,15 +117,18 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum AssortimentoArt_CodStato
     {
+        Nothing = 0,
         InAssortimento = 1,
     }
 
     public enum ClienteFattScadenzaPag_StatoPagamento
     {
+        Nothing = 0,
     }
 
     public enum ClienteFatt_FatturaPA_EsigibilitaIVA
     {
+        Nothing = 0,
     }
 
     public enum ClienteFatt_FatturaPA_Tipo
@@ -124,6 +138,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ClienteFatt_TipoFileExportDocVend
     {
+        Nothing = 0,
     }
 
     public enum ClienteFatt_TipoStampaDDT
@@ -143,6 +158,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ClienteFid_Sesso
     {
+        Nothing = 0,
     }
 
     public enum ClienteFid_StatoCivile
@@ -152,6 +168,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ClienteFid_Titolo
     {
+        Nothing = 0,
     }
 
     public enum Configurazione_Tipo
@@ -189,6 +206,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum DocAcqTestata_CheckItemResult
     {
+        Nothing = 0,
     }
 
     public enum DocAcqTestata_Stato
@@ -211,6 +229,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum DocTrasfMerciTestate_Stato
     {
+        Nothing = 0,
         ATrasferimento = 1,
     }
 
@@ -224,6 +243,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum DocVendRiga_TipoOmaggio
     {
+        Nothing = 0,
     }
 
     public enum DocVendTestata_AspettoBeni
@@ -296,6 +316,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum EDrawer_Tipo
     {
+        Nothing = 0,
     }
 
     public enum FatturaPA_StatoTrasm
@@ -305,26 +326,32 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum FornPuntoVendita_TipoTrasmOrdine
     {
+        Nothing = 0,
     }
 
     public enum Fornitore_TipoFileAnagArt
     {
+        Nothing = 0,
     }
 
     public enum Fornitore_TipoFileDoc
     {
+        Nothing = 0,
     }
 
     public enum Fornitore_TipoFileOrdini
     {
+        Nothing = 0,
     }
 
     public enum GiorniMese
     {
+        Nothing = 0,
     }
 
     public enum GiorniSettimana
     {
+        Nothing = 0,
     }
 
     public enum ImpExcelAnagInfo_TipoAnag
@@ -379,10 +406,12 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ListaClientiFid_Tipo
     {
+        Nothing = 0,
     }
 
     public enum MesiAnno
     {
+        Nothing = 0,
     }
 
     public enum MsgFidelityActivity_Canale
@@ -393,15 +422,18 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum MsgFidelityActivity_Tipo
     {
+        Nothing = 0,
     }
 
     public enum MsgFidelityQueueItem_Stato
     {
+        Nothing = 0,
         ConFallimenti = 1,
     }
 
     public enum MsgFidelityTemplate_Tipo
     {
+        Nothing = 0,
     }
 
     public enum OffertaDettaglio_Tipo
@@ -421,10 +453,12 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum OperatoreRegCassa_Abilitazioni
     {
+        Nothing = 0,
     }
 
     public enum OperatoreRegCassa_Rapporti
     {
+        Nothing = 0,
     }
 
     public enum PagamentiBase_Tipo
@@ -435,6 +469,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum PuntoVendita_CodModelloBilance
     {
+        Nothing = 0,
     }
 
     public enum PuntoVendita_CodModelloCasse
@@ -444,18 +479,22 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum PuntoVendita_CodModelloEtichette
     {
+        Nothing = 0,
     }
 
     public enum PuntoVendita_FatturaPA_RegimeFiscale
     {
+        Nothing = 0,
     }
 
     public enum PuntoVendita_VerTPVariazioni
     {
+        Nothing = 0,
     }
 
     public enum RegCassaEOD_StatoTrasm
     {
+        Nothing = 0,
     }
 
     public enum RegCassa_DimensioneTasto
@@ -470,6 +509,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum Scontrini_Stato
     {
+        Nothing = 0,
         Aperto = 1,
     }
 
@@ -494,16 +534,19 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum ScontrinoDettaglio_TipoInput
     {
+        Nothing = 0,
         BarCode = 1,
     }
 
     public enum ScontrinoDettaglio_TipoPrezzo
     {
+        Nothing = 0,
         Normale = 1,
     }
 
     public enum SyncAnagAcquisizioneLog_Tipo
     {
+        Nothing = 0,
     }
 
     public enum SyncAnagItem_Stato
@@ -523,6 +566,7 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum TessFidMov_Stato
     {
+        Nothing = 0,
     }
 
     public enum TessFidMov_Tipo
@@ -538,17 +582,21 @@ namespace Sydadex.Base.Objects.Enumerati
 
     public enum TessereFid_Assegna_ExecResult
     {
+        Nothing = 0,
     }
 
     public enum TipoCercaArtItem
     {
+        Nothing = 0,
     }
 
     public enum ToDoListAction_Tipo
     {
+        Nothing = 0,
     }
 
     public enum TriggerTipo
     {
+        Nothing = 0,
     }
 }

@@ -3,7 +3,7 @@ namespace Sydadex.Base.Objects.Filters
     /// <summary>
     /// Columns of the transfer rows that DocTrasfMerciTestateListFilter names in its sub-queries.
     /// </summary>
-    public class DocTrasfMerciRighe
+    internal class DocTrasfMerciRighe
     {
         public int IDArt { get; set; } = -1;
         public string CodArt { get; set; } = string.Empty;
@@ -14,7 +14,7 @@ namespace Sydadex.Base.Objects.Filters
     /// <summary>
     /// Columns of the article view that DocTrasfMerciTestateListFilter names in its sub-queries.
     /// </summary>
-    public class Articolo
+    internal class Articolo
     {
         public string CodCategoria { get; set; } = string.Empty;
         public string CodClasse { get; set; } = string.Empty;

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using Sydadex.Base.Objects.Anags;
+using Sydadex.Base.Objects.Articoli;
 using Sydadex.Base.Objects.Enumerati;
 using Sydadex.Base.Objects.Fidelity;
 using Sydadex.Base.Objects.Imports;
+using Sydadex.Base.Objects.Offerte;
 using Sydadex.Base.Objects.SyncAnag;
 using Sydadex.Base.Objects.Varie;
 using Xunit;
@@ -42,6 +44,20 @@ namespace Sydadex.Base.Objects.Tests
             List<SctRigaNorm> righe = new List<SctRigaNorm> { riga };
             Assert.Contains("<ArrayOfSctRigaNorm", righe.SerializeToXml());
             Assert.Contains("name=\"ArrayOfSctRigaNorm\"", righe.GenerateXsd());
+        }
+
+        [Fact]
+        public void OggettiNuoviInXmlEXsd()
+        {
+            Assert.Contains("<CodStato>Nothing</CodStato>", new Articolo { Codice = "A" }.SerializeToXml());
+            Assert.Contains("<ClienteFid", new ClienteFid().SerializeToXml());
+            Assert.Contains("<OraInizio>PT0S</OraInizio>", new CouponFidTemplate().SerializeToXml());
+
+            Assert.Contains("name=\"Articolo\"", new Articolo().GenerateXsd());
+            Assert.Contains("name=\"ClienteFid\"", new ClienteFid().GenerateXsd());
+            string xsd = new CouponFidTemplate().GenerateXsd();
+            Assert.Contains("name=\"CouponFidTemplate\"", xsd);
+            Assert.Contains("name=\"TimeSpan\"", xsd);
         }
 
         [Fact]

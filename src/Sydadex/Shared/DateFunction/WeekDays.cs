@@ -5,5 +5,6 @@ namespace Sydadex.Shared.DateFunction
     /// </summary>
     public enum WeekDays
     {
+        Nothing = 0,
     }
 }
