@@ -749,14 +749,20 @@ public static class Extensions
         // Leading zeros are dropped first, so an EAN-13 that starts with 0 is checked as a
         // 12-digit UPC-A, and a 12-digit code that starts with 0 is checked on its 11 digits
         // padded back to 12. The zero padding does not change the check digit.
+        int lunghezza = code.Trim().Length;
         code = code.Trim().TrimStart('0');
 
-        // After stripping, 10 or 11 digits are padded to 12, the UPC-A length. A code left with 9
+        // After stripping, 10 or 11 digits are padded to 12, the UPC-A length. A code of 8, 12
+        // or 13 digits that lost more zeros is padded back to 8 or 12. Any other code left with 9
         // or fewer digits is rejected below unless exactly 8 remain, which is treated as EAN-8.
         if (code.Length == 11 || code.Length == 10)
         {
             // completo a 12 cifre con 0
             code = code.PadLeft(12, '0');
+        }
+        else if (code.Length > 0 && code.Length < lunghezza && Array.IndexOf(new[] { 13, 12, 8 }, lunghezza) != -1)
+        {
+            code = code.PadLeft(Math.Min(lunghezza, 12), '0');
         }
 
         if (Array.IndexOf(new[] { 13, 12, 8 }, code.Length) == -1)
@@ -916,8 +922,7 @@ public static class Extensions
         if (items == null || items.Count == 0)
             return new List<SctRigaNorm>();
 
-        // Rows are filtered only on receipt and type here. Rows of any state are returned.
-        return items.Where(x => x.IDScontrino == idScontrino && codsTipo.Contains(x.CodTipo)).OrderBy(x => x.NumRiga).ToList();
+        return items.Where(x => x.IDScontrino == idScontrino && codsTipo.Contains(x.CodTipo) && x.CodStato == ScontrinoDettaglio_Stato.Valido).OrderBy(x => x.NumRiga).ToList();
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ public static partial class extDocAcq
     /// </summary>
     public static void DocAcq_VentilaCostiAggSconti(this List<DocAcqRiga> righe, decimal totaleMerce, decimal valore)
     {
-        foreach (DocAcqRiga r in RigheMerce(righe).Where(r => r.CodOmaggio == DocAcqRiga_TipoOmaggio.Normale && r.ImportoRiga != decimal.Zero))
+        foreach (DocAcqRiga r in RigheMerce(righe).Where(r => r.CodOmaggio == DocAcqRiga_TipoOmaggio.Normale && r.ImportoRiga != decimal.Zero && totaleMerce != decimal.Zero))
         {
             r.ValVentilazione = Math.Round(valore * r.ImportoRiga / totaleMerce, 2, MidpointRounding.AwayFromZero);
         }

@@ -388,8 +388,7 @@ public static partial class extDocAcq
                                               (idDocAcqTestata == -1 || r.IDDocAcqTestata == idDocAcqTestata)).ToList()
                 )
         {
-            // Zero-amount rows are skipped before the ratio is computed; the division by the
-            // merchandise total still runs for every other row.
+            // Zero-amount rows are skipped before the ratio is computed.
             if (r.ImportoRiga == decimal.Zero)
                 continue;
 
@@ -401,7 +400,8 @@ public static partial class extDocAcq
                     // Each normal row takes a share of the document-level cost/discount in
                     // proportion to its amount; with merchandise total 200 and a row of 50, the
                     // ratio is 0.25, so a -10 discount gives the row -2.5 of extra taxable amount.
-                    var rapporto = r.ImportoRiga / totaleMerce;
+                    // A merchandise total of zero gives no share.
+                    var rapporto = totaleMerce == decimal.Zero ? decimal.Zero : r.ImportoRiga / totaleMerce;
                     //importo.CostoAgg Imponibile
                     if (valoreCostoAggSconto != decimal.Zero)
                         importoCostoSconto = (valoreCostoAggSconto * rapporto);

@@ -30,7 +30,7 @@ public static partial class extDocVend
         // le righe a importo zero non partecipano alla ripartizione
         foreach (DocVendRiga r in RigheMerce(righe).Where(r => r.Totale != decimal.Zero))
         {
-            imponibile += eMathFunctions.MenoIVA(r.Totale + costiAggMenoSconti * r.Totale / totMerce, r.AliquotaIVA);
+            imponibile += eMathFunctions.MenoIVA(r.Totale + (totMerce == decimal.Zero ? decimal.Zero : costiAggMenoSconti * r.Totale / totMerce), r.AliquotaIVA);
         }
 
         return imponibile;
@@ -41,7 +41,7 @@ public static partial class extDocVend
     /// </summary>
     public static void DocVend_VentilaCostiAggSconti(this List<DocVendRiga> righe, decimal totMerce, decimal costiAggMenoSconti)
     {
-        foreach (DocVendRiga r in RigheMerce(righe).Where(r => r.Totale != decimal.Zero))
+        foreach (DocVendRiga r in RigheMerce(righe).Where(r => r.Totale != decimal.Zero && totMerce != decimal.Zero))
         {
             r.ValVentilazione = Math.Round(costiAggMenoSconti * r.Totale / totMerce, 2, MidpointRounding.AwayFromZero);
         }

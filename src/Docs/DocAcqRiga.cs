@@ -142,7 +142,7 @@ namespace Sydadex.Base.Objects.Docs
         public string CodBilanciaLotto { get; set; } = string.Empty;
         /// <summary>
         /// Net cost per unit of the item, rounded to 3 decimals away from zero; lines that are not
-        /// goods return CostoNettoSconti as is.
+        /// goods return CostoNettoSconti as is, and a line with no quantity or measure yet gives 0.
         /// </summary>
         public decimal CostoNettoArticolo
         {
@@ -160,23 +160,23 @@ namespace Sydadex.Base.Objects.Docs
                 {
                     // Divides by QtaMisura or Quantita first, then by the factor; for example 30
                     // over 10 pieces with factor 2 gives 1.500.
-                    if (UnitaMisuraAcqFLQtaMisuraRichiesta) outVal = outVal / QtaMisura;
-                    else if (UnitaMisuraAcqFLQuantitaRichiesta) outVal = outVal / Convert.ToDecimal(Quantita);
+                    if (UnitaMisuraAcqFLQtaMisuraRichiesta) outVal = QtaMisura == 0 ? 0 : outVal / QtaMisura;
+                    else if (UnitaMisuraAcqFLQuantitaRichiesta) outVal = Quantita == 0 ? 0 : outVal / Convert.ToDecimal(Quantita);
                     outVal = Math.Round(outVal / this.FattoreConvQtaAcq, 3, MidpointRounding.AwayFromZero);
                 }
                 else if (UnitaMisuraAcqFLImballo)
                 {
                     // Per carton and then per piece: 60 over 5 cartons of 12 pieces gives 1.000.
-                    outVal = outVal / Convert.ToDecimal(Quantita);
+                    outVal = Quantita == 0 ? 0 : outVal / Convert.ToDecimal(Quantita);
                     outVal = Math.Round(outVal / Convert.ToDecimal(PezziCartone), 3, MidpointRounding.AwayFromZero);
                 }
                 else if (CodTipoVendArt == Enumerati.Articolo_TipoVend.Collo)
-                    outVal = Math.Round(outVal / Convert.ToDecimal(Quantita), 3, MidpointRounding.AwayFromZero);
+                    outVal = Math.Round(Quantita == 0 ? 0 : outVal / Convert.ToDecimal(Quantita), 3, MidpointRounding.AwayFromZero);
                 else
                 {
                     // Items sold by measure: divided by the measured quantity, then by the unit
                     // conversion coefficient.
-                    outVal = outVal / QtaMisura;
+                    outVal = QtaMisura == 0 ? 0 : outVal / QtaMisura;
                     outVal = Math.Round(outVal / UnitaMisuraAcqCoefConvUMRif, 3, MidpointRounding.AwayFromZero);
                 }
                 return outVal;

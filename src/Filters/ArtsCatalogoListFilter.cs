@@ -35,10 +35,10 @@ namespace Sydadex.Base.Objects.Filters
             if (this.CodPrezzoVend != -1)
                 sb.Append(String.Format("{0}{1} = {2}", (sb.Length == 0 ? String.Empty : " AND "), tabellaArticoli.CodPrezzoVend, this.CodPrezzoVend));
 
-            // Looks for the supplier ID, written as text, inside the column that lists supplier
-            // IDs.
+            // Looks for the supplier ID, written as text between pipes, inside the column that
+            // lists supplier IDs, also wrapped in pipes, so 1 does not match 12.
             if (this.IDFornitore != -1)
-                sb.Append(String.Format("{0}CHARINDEX('{1}', {2}) > 0", (sb.Length == 0 ? String.Empty : " AND "), this.IDFornitore, tabellaArticoli.IDsFornitore));
+                sb.Append(String.Format("{0}CHARINDEX('|{1}|', '|' + {2} + '|') > 0", (sb.Length == 0 ? String.Empty : " AND "), this.IDFornitore, tabellaArticoli.IDsFornitore));
 
             // The format "D" writes the enum as its number, so the comparison is against the
             // numeric state code.
@@ -54,10 +54,10 @@ namespace Sydadex.Base.Objects.Filters
             if (this.SoloConDiBaProd)
                 sb.Append((sb.Length == 0 ? String.Empty : " AND ") + "NumDiBaProd > 0");
 
-            // Looks for the point-of-sale ID, written as text, inside the column that lists points
-            // of sale where the HoReCa item is active.
+            // Looks for the point-of-sale ID, written as text between pipes, inside the column that
+            // lists points of sale where the HoReCa item is active, also wrapped in pipes.
             if (this.ArtHoReCaIDPV != -1)
-                sb.Append(String.Format("{0}CHARINDEX('{1}', {2}) > 0", (sb.Length == 0 ? String.Empty : " AND "), this.ArtHoReCaIDPV, tabellaArticoli.IDsPVArtHoReCaAttivo));
+                sb.Append(String.Format("{0}CHARINDEX('|{1}|', '|' + {2} + '|') > 0", (sb.Length == 0 ? String.Empty : " AND "), this.ArtHoReCaIDPV, tabellaArticoli.IDsPVArtHoReCaAttivo));
 
             // The format "D" writes the enum as its numeric code.
             if (this.SoloVariantiHoReCa)

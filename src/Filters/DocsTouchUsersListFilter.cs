@@ -13,10 +13,9 @@ namespace Sydadex.Base.Objects.Filters
 
             if (FLAbilitato.HasValue)
             {
-                // The bool is formatted by string.Format, so the text is "True" or "False", not 1
-                // or 0 as in the other flag filters.
+                // The flag is written as 1 or 0, as in the other flag filters.
                 stb.Append(string.Format("{0}{1} = {2}", (stb.Length == 0 ? string.Empty : " AND "),
-                    nameof(this.FLAbilitato), this.FLAbilitato));
+                    nameof(this.FLAbilitato), this.FLAbilitato.Value ? 1 : 0));
             }
 
             return stb.ToString();

@@ -276,11 +276,11 @@ namespace Sydadex.Base.Objects.Filters
                 stb.Append((stb.Length == 0 ? string.Empty : " AND ") + "Descrizione = '" + this.Descrizione.Replace("'", "''") + "'");
             }
             // -1 means "not set", so a rate of exactly -1 cannot be searched for. The decimal is
-            // written with the current culture's format.
+            // written with a point, whatever the current culture.
             if (this.AliquotaIVA != Decimal.MinusOne)
             {
                 stb.Append(string.Format("{0}{1} = {2}", (stb.Length == 0 ? string.Empty : " AND "),
-                    "AliquotaIVA", this.AliquotaIVA));
+                    "AliquotaIVA", this.AliquotaIVA.ToString(System.Globalization.CultureInfo.InvariantCulture)));
             }
             if (this.IDsRepCassa != null && this.IDsRepCassa.Count > 0)
             {

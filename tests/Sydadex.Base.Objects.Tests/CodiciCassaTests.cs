@@ -50,6 +50,8 @@ namespace Sydadex.Base.Objects.Tests
             Assert.True("036000291452".IsUpcEanOK());
             Assert.True("0036000291452".IsUpcEanOK());
             Assert.True("96385074".IsUpcEanOK());
+            Assert.True("01234565".IsUpcEanOK());
+            Assert.True("000123456784".IsUpcEanOK());
             Assert.False("9638507".IsUpcEanOK());
             Assert.False("036000291453".IsUpcEanOK());
             Assert.False("12.5".IsUpcEanOK());

@@ -46,6 +46,14 @@ namespace Sydadex.Base.Objects.Tests
             Assert.Equal(0.45m, righe[0].ValVentilazione);
             Assert.Equal(0.13m, righe[1].ValVentilazione);
             Assert.Equal(8.663m, righe[0].CostoNettoArticolo);
+
+            // una riga nuova non ha ancora quantita' ne' misura
+            Assert.Equal(0m, new DocAcqRiga().CostoNettoArticolo);
+            Assert.Equal(0m, Riga(10m, string.Empty, 1, 22m, Articolo_TipoVend.AMetro, 0m).CostoNettoArticolo);
+
+            // un reso che annulla la merce: il totale merce e' zero
+            List<DocAcqRiga> reso = new List<DocAcqRiga> { Riga(10m, string.Empty, 1, 22m), Riga(-10m, string.Empty, 1, 22m) };
+            Assert.Equal(0m, reso.DocAcq_ComputeTotali(0m, 0m, 0m, 0m, 0m, 0m, 22m, true).DocAcq_GetTotaleValue(Doc_TipoTotale.Totale));
         }
 
         [Fact]

@@ -38,6 +38,10 @@ namespace Sydadex.Base.Objects.Tests
             Assert.Equal(6.18m, totali.DocAcq_GetTotaleValue(Doc_TipoTotale.Imposta));
 
             Assert.Equal(new[] { -1.20m, -2.44m, -1.10m, 0m, 0m }, righe.ConvertAll(r => r.ValVentilazione));
+
+            // un reso che annulla la merce: il totale merce e' zero
+            List<DocVendRiga> reso = new List<DocVendRiga> { new DocVendRiga { Quantita = 1, AliquotaIVA = 22m, Totale = 12.20m }, new DocVendRiga { Quantita = -1, AliquotaIVA = 22m, Totale = -12.20m } };
+            Assert.Equal(0m, reso.DocVend_ComputeTotali(0m, 0m, 0m, 0m, 0m, 0m, 22m, true).DocAcq_GetTotaleValue(Doc_TipoTotale.Imponibile));
         }
 
         [Fact]

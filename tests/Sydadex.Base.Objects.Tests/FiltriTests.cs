@@ -37,14 +37,31 @@ namespace Sydadex.Base.Objects.Tests
         [Fact]
         public void ColonneDaTabellaEDaNameof()
         {
-            ArtsCatalogoListFilter catalogo = new ArtsCatalogoListFilter { IDFornitore = 12, SoloArtInAssortimento = true, SoloVariantiHoReCa = true };
-            Assert.Equal("CHARINDEX('12', IDsFornitore) > 0 AND CodStatoAssortimento = 1 AND HoReCaCodTipoArt = 1", catalogo.ToString());
+            ArtsCatalogoListFilter catalogo = new ArtsCatalogoListFilter { IDFornitore = 12, SoloArtInAssortimento = true, ArtHoReCaIDPV = 3, SoloVariantiHoReCa = true };
+            Assert.Equal("CHARINDEX('|12|', '|' + IDsFornitore + '|') > 0 AND CodStatoAssortimento = 1 AND CHARINDEX('|3|', '|' + IDsPVArtHoReCaAttivo + '|') > 0 AND HoReCaCodTipoArt = 1", catalogo.ToString());
 
             ScontriniListFilter scontrini = new ScontriniListFilter { IDs = new List<long> { 7 }, IDPV = 2, CodStato = Scontrini_Stato.Aperto };
             Assert.Equal("IDScontrino = 7 AND IDPV = 2 AND CodStato = 1", scontrini.ToString());
 
             ClienteFattSchemiPagListFilter schemi = new ClienteFattSchemiPagListFilter { IDs = new Collection<int> { 1, 2 } };
             Assert.Equal("IDSchemaPagClienteFatt IN (1,2)", schemi.ToString());
+
+            Assert.Equal("FLAbilitato = 0", new DocsTouchUsersListFilter { FLAbilitato = false }.ToString());
+        }
+
+        [Fact]
+        public void AliquotaConPuntoDecimaleInOgniCultura()
+        {
+            System.Globalization.CultureInfo cultura = System.Globalization.CultureInfo.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("it-IT");
+                Assert.Equal("AliquotaIVA = 5.5", new ScontriniDettaglioListFilter { AliquotaIVA = 5.5m }.ToString());
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = cultura;
+            }
         }
 
         [Fact]
