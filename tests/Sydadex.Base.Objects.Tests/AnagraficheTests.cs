@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J4: master data looked up in lists
+    // Master data looked up in lists
     public class AnagraficheTests
     {
         private static readonly List<UnitaMisura> Unita = new List<UnitaMisura>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J11: article prices and codes
+    // Article prices and codes
     public class ArticoliTests
     {
         [Fact]

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J5: till codes; J13: wildcard text to regex
+    // Till codes; wildcard text to regex
     public class CodiciCassaTests
     {
         [Fact]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J7: purchase documents
+    // Purchase documents
     public class DocAcqTests
     {
         private static readonly UnitaMisura Collo = new UnitaMisura { IDUnitaMisura = 1, Sigla = "CL" };

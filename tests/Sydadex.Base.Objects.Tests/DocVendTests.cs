@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J8: sales documents; J9: the totals laid out for display
+    // Sales documents; the totals laid out for display
     public class DocVendTests
     {
         private static List<DocVendRiga> Righe()

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J2: WHERE conditions from the list filters; J12: the stored pass phrase
+    // WHERE conditions from the list filters; the stored pass phrase
     public class FiltriTests
     {
         [Fact]

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J3: ORDER BY clauses from the list sorts
+    // ORDER BY clauses from the list sorts
     public class OrdinamentiTests
     {
         [Fact]

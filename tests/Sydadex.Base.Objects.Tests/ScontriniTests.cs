@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J6: imported receipts
+    // Imported receipts
     public class ScontriniTests
     {
         private static readonly DateTime Inizio = new DateTime(2026, 12, 1, 9, 30, 0);

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J1: business objects as JSON, XML and XSD
+    // Business objects as JSON, XML and XSD
     public class SerializzazioneTests
     {
         [Fact]

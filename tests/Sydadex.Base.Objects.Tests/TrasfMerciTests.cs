@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Sydadex.Base.Objects.Tests
 {
-    // J10: stock transfers
+    // Stock transfers
     public class TrasfMerciTests
     {
         [Fact]
