@@ -40,8 +40,6 @@ public static class Extensions
     /// <returns></returns>
     public static string GenerateXsd<T>(this List<T> list)
     {
-        XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<T>));
-
         XmlSchemas schemas = new XmlSchemas();
         XmlSchemaExporter exporter = new XmlSchemaExporter(schemas);
 

@@ -116,16 +116,16 @@ public static partial class extDocVend
 
         // Calcola Totale Sconto
         //--------------------------------------------------------------
-        decimal TotSconto = (subTotScontoPerc == decimal.Zero ? decimal.Zero : Math.Round((TotMerce * subTotScontoPerc) / (decimal)100, 2, MidpointRounding.AwayFromZero)) + subTotScontoVal;
+        decimal TotSconto = (subTotScontoPerc == decimal.Zero ? decimal.Zero : Math.Round((TotMerce * subTotScontoPerc) / 100, 2, MidpointRounding.AwayFromZero)) + subTotScontoVal;
 
         // Calcola Totale Costo Addizionale
         //--------------------------------------------------------------
-        decimal TotCostoAggiunta = (subTotCostoAggPerc == decimal.Zero ? decimal.Zero : Math.Round((TotMerce * subTotCostoAggPerc) / (decimal)100, 2, MidpointRounding.AwayFromZero)) + subTotCostoAggVal;
+        decimal TotCostoAggiunta = (subTotCostoAggPerc == decimal.Zero ? decimal.Zero : Math.Round((TotMerce * subTotCostoAggPerc) / 100, 2, MidpointRounding.AwayFromZero)) + subTotCostoAggVal;
 
 
         // Calcola Totale Spese 
         //--------------------------------------------------------------
-        decimal TotTrasporto = (speseTraspPerc == decimal.Zero ? decimal.Zero : Math.Round((TotMerce * speseTraspPerc) / (decimal)100, 2, MidpointRounding.AwayFromZero)) + speseTraspVal;
+        decimal TotTrasporto = (speseTraspPerc == decimal.Zero ? decimal.Zero : Math.Round((TotMerce * speseTraspPerc) / 100, 2, MidpointRounding.AwayFromZero)) + speseTraspVal;
 
 
         //computa il totale del documento
@@ -200,7 +200,7 @@ public static partial class extDocVend
                 totaliRiga.Imponibile = eMathFunctions.MenoIVA(riga.PrezzoNetto, riga.AliquotaIVA) * riga.Quantita;
                 // For prices that include VAT, the total is the gross price times quantity rounded
                 // to 2 decimals, and the imponibile is derived by removing VAT from that price.
-                totaliRiga.Totale = Math.Round(riga.PrezzoNetto * (decimal)riga.Quantita, 2, MidpointRounding.AwayFromZero);
+                totaliRiga.Totale = Math.Round(riga.PrezzoNetto * riga.Quantita, 2, MidpointRounding.AwayFromZero);
             }
 
         }
